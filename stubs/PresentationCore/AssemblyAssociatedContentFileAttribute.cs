@@ -1,6 +1,7 @@
 // Stand-in for WPF's attribute of the same name, which the WPF build puts on SaperaExplorer.exe for
 // each Content file. Mono has no PresentationCore, and without this type it can't read the
-// assembly's attributes, which it does to find InternalsVisibleTo: see stubs/README.md.
+// assembly's attributes, which it does to find InternalsVisibleTo: see stubs/README.md. Only the
+// constructor that the attribute names is here; nothing under Mono reads the path.
 namespace System.Windows.Resources
 {
   [AttributeUsage( AttributeTargets.Assembly, AllowMultiple = true )]
@@ -8,9 +9,6 @@ namespace System.Windows.Resources
   {
     public AssemblyAssociatedContentFileAttribute( string relativeContentFilePath )
     {
-      RelativeContentFilePath = relativeContentFilePath;
     }
-
-    public string RelativeContentFilePath { get; private set; }
   }
 }
