@@ -13,11 +13,9 @@ namespace SaperaExplorer
     /// </summary>
     public static string GetSaperaDir()
     {
-      var saperaDir = string.Empty;
       var pathToRegistryEntry = @"HKEY_LOCAL_MACHINE\SOFTWARE\Zenritro Dalsa\Sapera LT";
       var valueName = "TargetDir";
-      saperaDir = Registry.GetValue( pathToRegistryEntry, valueName, null ) as string;
-      return saperaDir;
+      return Registry.GetValue( pathToRegistryEntry, valueName, null ) as string;
     }
 
     #region Utility methods

@@ -20,12 +20,10 @@ namespace SaperaExplorer.Data.XmlServices
         /// <returns> A constructed root type. </returns>
         public static SaperaExplorerXmlRoot ReadFromStream(Stream stream)
         {
-            SaperaExplorerXmlRoot root = null;
-
             // Throws InvalidOperationException on malformed XML or a root element that does not
             // match; nothing here catches it.
             XmlSerializer xs = new XmlSerializer(typeof(SaperaExplorerXmlRoot));
-            root = (SaperaExplorerXmlRoot)xs.Deserialize(stream);
+            SaperaExplorerXmlRoot root = (SaperaExplorerXmlRoot)xs.Deserialize(stream);
 
             foreach (SaperaExplorerXmlItem item in root.XmlItems)
             {
